@@ -142,6 +142,9 @@ namespace PLAYLISTLib
         [System.Runtime.InteropServices.DispIdAttribute(17)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public virtual extern short GetCurrentSongIndex();
+        
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
+        public virtual extern event _DPlayListEvents_OnSelectionChangedEventHandler OnSelectionChanged;
     }
 
     /// <summary>
@@ -252,6 +255,25 @@ namespace PLAYLISTLib
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         void OnSelectionChanged();
+    }
+
+    /// <summary>
+    /// The control's coclass interface: `new PlayList()` creates a PlayListClass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("21181705-9DD8-11D3-B0C4-0050043A2F5B")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(PlayListClass))]
+    public interface PlayList : _DPlayList, _DPlayListEvents_Event {
+    }
+
+    /// <summary>
+    /// Managed view of _DPlayListEvents. A runtime hooks its event up through the provider that
+    /// ComEventInterface names.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DPlayListEvents), typeof(_DPlayListEvents_EventProvider))]
+    public interface _DPlayListEvents_Event {
+        
+        event _DPlayListEvents_OnSelectionChangedEventHandler OnSelectionChanged;
     }
     #pragma warning restore 1591
 }
