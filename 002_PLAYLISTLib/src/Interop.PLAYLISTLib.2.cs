@@ -105,6 +105,35 @@ namespace PLAYLISTLib
 		{
 			m_ConnectionPointContainer = (IConnectionPointContainer)pContainer;
 		}
+		~_DPlayListEvents_EventProvider()
+		{
+			// At shutdown or unload the connection point's RCW may be released already.
+			if (Environment.HasShutdownStarted || AppDomain.CurrentDomain.IsFinalizingForUnload())
+			{
+				return;
+			}
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_DPlayListEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
 		public void Dispose()
 		{
 			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);

@@ -143,7 +143,6 @@ namespace PLAYLISTLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public virtual extern short GetCurrentSongIndex();
         
-        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public virtual extern event _DPlayListEvents_OnSelectionChangedEventHandler OnSelectionChanged;
     }
 
