@@ -19,7 +19,7 @@ namespace Stubs
     {
         private delegate IntPtr Creator();
 
-        private static readonly Creator creator = () => Marshal.GetIUnknownForObject(new PlayListControl());
+        private static readonly Creator creator = Create;
         private static readonly Random random = new Random();
 
         [DllImport("ole32")]
@@ -43,6 +43,17 @@ namespace Stubs
         {
             Guid clsid = typeof(PlayListClass).GUID;
             Marshal.ThrowExceptionForHR(RegisterClassCreator(ref clsid, creator));
+        }
+
+        // The control's COM identity. Mono frees a managed object's COM interfaces when it finalizes
+        // the object, and at shutdown or unload it finalizes everything in no set order, so an RCW
+        // would then release freed memory: the control is not finalized, and its interfaces stay.
+        private static IntPtr Create()
+        {
+            var control = new PlayListControl();
+            IntPtr unknown = Marshal.GetIUnknownForObject(control);
+            GC.SuppressFinalize(control);
+            return unknown;
         }
 
         public short SearchForSongs(string fileExtension, string startingDir)
