@@ -26,6 +26,7 @@ namespace Stubs
             const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
             Guid clsid = (Guid)typeof(AxHost).GetField("clsid", hidden).GetValue(host), iid = IID_IUnknown;
             Marshal.ThrowExceptionForHR(CoCreateInstance(ref clsid, IntPtr.Zero, CLSCTX_INPROC_SERVER, ref iid, out IntPtr unknown));
+            // Typed, so that Mono keeps a COM object: untyped, it hands back the managed control itself.
             typeof(AxHost).GetField("instance", hidden).SetValue(host, Marshal.GetTypedObjectForIUnknown(unknown, typeof(PlayListClass)));
             Marshal.Release(unknown);
             typeof(AxHost).GetMethod("AttachInterfaces", hidden).Invoke(host, null);
