@@ -78,27 +78,8 @@ namespace PLAYLISTLib
         
 		private void Init()
 		{
-			IConnectionPoint cpoint = null;
-			Guid tmp_guid = new Guid(new byte[] {
-				6,
-				23,
-				24,
-				33,
-				216,
-				157,
-				211,
-				17,
-				176,
-				196,
-				0,
-				80,
-				4,
-				58,
-				47,
-				91
-			});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out cpoint);
-			m_ConnectionPoint = (IConnectionPoint)cpoint;
+			Guid tmp_guid = typeof(_DPlayListEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public _DPlayListEvents_EventProvider(object pContainer)
