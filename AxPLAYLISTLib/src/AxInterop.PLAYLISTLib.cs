@@ -59,9 +59,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("SearchForSongs", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      System.Int16 retVal = ocx.SearchForSongs(fileExtension, startingDir);
-
-      return retVal;
+      return ocx.SearchForSongs(fileExtension, startingDir);
     }
     				
 
@@ -81,9 +79,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("GetCurrentSong", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      string retVal = ocx.GetCurrentSong();
-
-      return retVal;
+      return ocx.GetCurrentSong();
     }
     				
 
@@ -97,9 +93,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("SelectNextSong", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      int retVal = ocx.SelectNextSong();
-
-      return retVal;
+      return ocx.SelectNextSong();
     }
     				
 
@@ -153,9 +147,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("GetCurrentSongTitle", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      string retVal = ocx.GetCurrentSongTitle();
-
-      return retVal;
+      return ocx.GetCurrentSongTitle();
     }
     				
 
@@ -175,9 +167,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("SelectPreviousSong", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      int retVal = ocx.SelectPreviousSong();
-
-      return retVal;
+      return ocx.SelectPreviousSong();
     }
     				
 
@@ -207,9 +197,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("GetNumberOfSongs", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      System.Int16 retVal = ocx.GetNumberOfSongs();
-
-      return retVal;
+      return ocx.GetNumberOfSongs();
     }
     				
 
@@ -223,9 +211,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("Save", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      bool retVal = ocx.Save(path);
-
-      return retVal;
+      return ocx.Save(path);
     }
     				
 
@@ -235,9 +221,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("Load", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      bool retVal = ocx.Load(path);
-
-      return retVal;
+      return ocx.Load(path);
     }
     				
 
@@ -247,9 +231,7 @@ namespace AxPLAYLISTLib
       {
         throw new AxHost.InvalidActiveXStateException("GetCurrentSongIndex", AxHost.ActiveXInvokeKind.MethodInvoke);
       }
-      System.Int16 retVal = ocx.GetCurrentSongIndex();
-
-      return retVal;
+      return ocx.GetCurrentSongIndex();
     }
     				
   

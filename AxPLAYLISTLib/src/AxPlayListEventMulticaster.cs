@@ -20,9 +20,8 @@ namespace AxPLAYLISTLib
 
         public virtual void OnSelectionChanged()
         {
-            EventArgs e = new EventArgs();
             // Sender is the wrapper control, not this sink.
-            this.parent.RaiseOnOnSelectionChanged(this.parent, e);
+            this.parent.RaiseOnOnSelectionChanged(this.parent, new EventArgs());
         }
     }
 }

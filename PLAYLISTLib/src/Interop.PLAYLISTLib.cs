@@ -27,7 +27,7 @@ namespace PLAYLISTLib
         /// after the handler is cleared, is dropped instead of throwing a NullReferenceException.
         /// </summary>
         public void OnSelectionChanged() {
-            if ((m_OnSelectionChangedDelegate != null)) {
+            if (m_OnSelectionChangedDelegate != null) {
                 m_OnSelectionChangedDelegate();
             }
         }
