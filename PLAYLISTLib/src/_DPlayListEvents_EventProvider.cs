@@ -46,7 +46,7 @@ namespace PLAYLISTLib
                     
 						for (int i = 0; i < count; i++)
 						{
-							_DPlayListEvents_SinkHelper sinkHelper = ((_DPlayListEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+							_DPlayListEvents_SinkHelper sinkHelper = (_DPlayListEvents_SinkHelper)m_aEventSinkHelpers[i];
 							if (sinkHelper.m_OnSelectionChangedDelegate != null && sinkHelper.m_OnSelectionChangedDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(i);
